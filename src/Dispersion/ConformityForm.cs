@@ -367,8 +367,8 @@ namespace Dispersion
                         PlumeModel.cheminees[ii].helper.DistanceD, 0);
                 }
                 page.addData(PlumeModel.cheminees[ii].identificateur, PlumeModel.cheminees[ii].helper.Debit,
-                    PlumeModel.cheminees[ii].helper.Hauteur, PlumeModel.cheminees[ii].x,
-                    PlumeModel.cheminees[ii].y, PlumeModel.cheminees[ii].helper.VitesseGaz, PlumeModel.cheminees[ii].helper.Temperature,
+                    PlumeModel.cheminees[ii].helper.Hauteur, PlumeModel.cheminees[ii].PosX,
+                    PlumeModel.cheminees[ii].PosY, PlumeModel.cheminees[ii].helper.VitesseGaz, PlumeModel.cheminees[ii].helper.Temperature,
                     PlumeModel.cheminees[ii].helper.Diametre);
 
                 page.addRes1(PlumeModel.cheminees[ii].identificateur, isOdeur ? xx : PlumeModel.cheminees[ii].helper.ConcentrationX, 
