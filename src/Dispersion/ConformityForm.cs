@@ -133,18 +133,18 @@ namespace Dispersion
             DialogResult result = openFileDialog1.ShowDialog();
             if (result == DialogResult.OK)
             {
-                // The grid is emptied before loading, so a file chosen here replaces the existing
-                // rows.
-                clearDgv();
                 string filename = openFileDialog1.FileName;
-                // The same path as the last read triggers a warning, because reading it again
-                // would add its rows a second time.
+                // The same path as the last read asks first, so that answering No keeps the rows
+                // already in the grid.
                 if (filename == dernierLu)
                 {
                     if (MessageBox.Show("Désirez vous relire ce fichier et ainsi duplicater les données",
                         "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         return;
                 }
+                // The grid is emptied before loading, so a file chosen here replaces the existing
+                // rows.
+                clearDgv();
                 dernierLu = filename;
                 if (csvio.FileReader(filename, dataGridViewCheminees))
                 {
@@ -243,8 +243,11 @@ namespace Dispersion
         private void buttonCalcul_Click(object sender, EventArgs e)
         {
             // Clears the results of any earlier run first, so that a new calculation never mixes
-            // its stacks or maxima with those of a previous click.
+            // its stacks or maxima with those of a previous click. The shown maximum and the
+            // report go with them, even if this run stops early.
             PlumeModel.ResetE302();   // Remet les résultats à zéro
+            labelResultat.Text = "";
+            buttonAfficher.Enabled = false;
 
             double pas;
             if (!double.TryParse(textBoxPas.Text, out pas) || pas <= 0)
@@ -316,9 +319,9 @@ namespace Dispersion
             // All stacks must be added and closed off before calculParDirection runs over them.
             PlumeModel.finDesCheminees();
             PlumeModel.calculParDirection(isOdeur, hauteur);
-            // The report is only enabled once a calculation has produced maxResultats. The edit
-            // and step handlers disable it again so a report never shows results that no longer
-            // match the inputs.
+            // The report is only enabled once a calculation has produced maxResultats. A new
+            // click and the edit and step handlers disable it again so a report never shows
+            // results that no longer match the inputs.
             buttonAfficher.Enabled = true;
 
             if (isOdeur)

@@ -65,6 +65,12 @@ namespace Dispersion.Tests
             Assert.Empty(Outils.Cliquer(form, "buttonCalcul"));
 
             Assert.Equal("Maximum d'odeur à 10,0 m du sol 3,43 (u.o.) au point (0 , -300) m, pour un vent de 2,0 m/s soufflant de 0,00°", resultat());
+
+            // Un nouveau calcul refusé efface le maximum affiché et le rapport : ses données sont remises à zéro.
+            Outils.Saisir(form, "textBoxHauteurCalcul", "-1");
+            Assert.Equal(new[] { "|La hauteur de calcul doit être un nombre > 0" }, Outils.Cliquer(form, "buttonCalcul"));
+            Assert.Equal("", resultat());
+            Assert.False(Outils.Ctl<Button>(form, "buttonAfficher").Enabled);
         }
 
         [Fact]

@@ -61,6 +61,17 @@ namespace Dispersion.Tests
         }
 
         [Fact]
+        public void Chercher_le_meme_fichier_puis_refuser_de_le_relire_garde_ses_rangees()
+        {
+            Outils.Ctl<OpenFileDialog>(form, "openFileDialog1").FileName = fichier("cheminees.txt", "A;10;30;0;0;10;150;1,5");
+            Assert.Empty(Outils.Cliquer(form, "buttonInput"));
+
+            Assert.Equal(new[] { "|Désirez vous relire ce fichier et ainsi duplicater les données" },
+                Outils.Cliquer(form, "buttonInput", DialogResult.No));
+            Assert.Equal(new[] { new[] { "A", "10", "30", "0", "0", "10", "150", "1,5" } }, grille(form));
+        }
+
+        [Fact]
         public void Ecrire_donne_un_fichier_qui_se_relit_pareil()
         {
             lire(form, fichier("cheminees.csv", "A;10;30;0;0;10;150;1,5", "B;5;20;200;100;8;120;1"));

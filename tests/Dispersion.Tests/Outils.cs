@@ -35,7 +35,8 @@ namespace Dispersion.Tests
         }
 
         /// <summary>
-        /// Clique sur le bouton et répond à chaque boîte de message ouverte ; rend leurs textes,
+        /// Clique sur le bouton, ouvre le fichier déjà nommé dans la boîte de choix de fichier et
+        /// répond à chaque boîte de message ouverte ; rend les textes de ces dernières,
         /// chacun précédé du titre de la boîte et d'un '|'.
         /// </summary>
         public static List<string> Cliquer(Form f, string bouton, DialogResult reponse = DialogResult.OK)
@@ -48,6 +49,12 @@ namespace Dispersion.Tests
                 {
                     foreach (Form boite in Application.OpenForms.Cast<Form>().ToList())
                     {
+                        // La boîte de choix de fichier garde le nom qu'on lui a donné : "Open" le prend.
+                        if (boite.GetType().Name == "DialogForm" && !vues.Contains(boite))
+                        {
+                            vues.Add(boite);
+                            boite.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                        }
                         if (boite.GetType().Name != "MessageBoxForm" || vues.Contains(boite))
                             continue;
                         vues.Add(boite);
