@@ -7,7 +7,7 @@ using Xunit;
 namespace Dispersion.Tests
 {
     /// <summary>
-    /// Fichiers de cheminées lus et écrits par les boutons "Lire" et "Écrire" de l'article 3.02
+    /// Fichiers de cheminées lus et écrits par les boutons "Lire", "Chercher" et "Écrire" de l'article 3.02
     /// </summary>
     public class FichiersTests : IDisposable
     {
