@@ -57,8 +57,7 @@ namespace Concentration
 			List<double> c = new List<double>();
 			for (int i = 0; i < nbAngles; i++)
 			{
-				// The divisor 16 must stay equal to nbAngles.
-				double rad = (2 * Math.PI) *  i / 16;
+				double rad = (2 * Math.PI) *  i / nbAngles;
 				s.Add(Math.Sin(rad));
 				c.Add(Math.Cos(rad));
 			}
