@@ -24,7 +24,7 @@ namespace Concentration
 
 		public double PosX;
 		public double PosY;
-		public double xrot;
+		public double RotatedX;
 		public double RotatedY;
 		public double OffsetX;
 		public double OffsetY;
@@ -32,7 +32,7 @@ namespace Concentration
 		public double SigmaY;
 		public double SigmaZ;
 
-		public bool maxLt2;
+		public bool maxGe2;
 		public cheminee(string id, double xin, double yin, double VitesseGaz, double Diametre, double Temperature, double Debit, double Hauteur)
 		{
 			identificateur = id;
@@ -41,8 +41,8 @@ namespace Concentration
 			helper = new CalculConcentration(VitesseGaz, Diametre, Temperature, Debit, Hauteur);
 			// The result of MaxConcentration (true when the critical speed is at least 2) is kept
 			// here.
-			maxLt2 = helper.MaxConcentration();
-			xrot = PosX;
+			maxGe2 = helper.MaxConcentration();
+			RotatedX = PosX;
 			RotatedY = PosY;
 			OffsetX = PosX;
 			OffsetY = PosY;
@@ -71,7 +71,7 @@ namespace Concentration
 		/// </summary>
 		public void offset(double ptX, double ptY)
 		{
-			OffsetX = xrot - ptX;
+			OffsetX = RotatedX - ptX;
 			OffsetY = RotatedY - ptY;
 			// Only points downwind get dispersion widths; at or behind the source the sigmas are
 			// zero, and every concentration method then returns 0.
@@ -90,16 +90,16 @@ namespace Concentration
 			}
 		}
 		/// <summary>
-		/// Must run before offset for each direction, since offset reads xrot and RotatedY.
+		/// Must run before offset for each direction, since offset reads RotatedX and RotatedY.
 		/// </summary>
 		public void rotate(int i)
 		{
-			xrot = PosY * cosTab[i] + PosX * sinTab[i];
+			RotatedX = PosY * cosTab[i] + PosX * sinTab[i];
 			RotatedY = PosY * sinTab[i] - PosX * cosTab[i];
 		}
         public void rotate(double s,double c)
         {
-            xrot = PosY * c + PosX * s;
+            RotatedX = PosY * c + PosX * s;
             RotatedY = PosY * s - PosX * c;
         }
 		// il a fallu ajouter 1e+6 pour transformer des mg/m3 en microgramme/m3
