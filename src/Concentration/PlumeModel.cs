@@ -105,8 +105,8 @@ namespace Concentration
 		
 			for (int i = 0; i < cheminee.nbAngles; i++)
 			{
-				double resX = 0;
 				double resY = 0;
+				double resX = 0;
 				double maxConc = -1;
 				double maxVitesse = 0;
 
@@ -119,8 +119,8 @@ namespace Concentration
 					// 0.05.
 					double vitesse = 2;
 					double maxYconc = -1;
-                    double maxYconcY = 0;
                     double maxYconcX = 0;
+                    double maxYconcY = 0;
 					double maxVit = vitesse;
 
 					for (double x = maxX; x >= minX; x -= pas)
@@ -141,8 +141,8 @@ namespace Concentration
 						if (conc > maxYconc)
 						{
 							maxYconc = conc;
-                            maxYconcY = x;
-                            maxYconcX = yOrigine;
+                            maxYconcX = x;
+                            maxYconcY = yOrigine;
 						}
 					}
 
@@ -153,7 +153,7 @@ namespace Concentration
 					{
 						exit = false;
 						vitesse += 0.05;
-                        for (double x = maxYconcY; x >= minX; x -= pas)
+                        for (double x = maxYconcX; x >= minX; x -= pas)
 						{
                             double xrot = yOrigine * cheminee.cosTab[i] + x * cheminee.sinTab[i];
                             double yrot = yOrigine * cheminee.sinTab[i] - x * cheminee.cosTab[i];
@@ -169,8 +169,8 @@ namespace Concentration
 							if (conc > maxYconc)
 							{
 								maxYconc = conc;
-                                maxYconcY = x;
-                                maxYconcX = yOrigine;
+                                maxYconcX = x;
+                                maxYconcY = yOrigine;
 								maxVit = vitesse;
 								exit = true;
 							}
@@ -180,19 +180,17 @@ namespace Concentration
 					{
 						maxConc = maxYconc;
 						maxVitesse = maxVit;
-						resY = maxYconcY;
 						resX = maxYconcX;
+						resY = maxYconcY;
 						if (maxConc > maxResultats.Concentration)
 						{
-							// XPos takes the x value and YPos takes yOrigine; the names of the row
-							// fields are swapped.
-							maxResultats = new resultat(resY, resX, maxConc, maxVitesse,
+							maxResultats = new resultat(resX, resY, maxConc, maxVitesse,
 									cheminee.degParAngle * i);
 						}
 					}
 				}
 				// A direction with no positive point still records -1, or 0 with the origin.
-				lesResultats.Add(new resultat(resY, resX, maxConc, maxVitesse, cheminee.degParAngle * i));
+				lesResultats.Add(new resultat(resX, resY, maxConc, maxVitesse, cheminee.degParAngle * i));
 			}
 		}
 		
