@@ -41,7 +41,7 @@ namespace Dispersion
         private System.Windows.Forms.TextBox textBoxHauteurCalcul;
         private System.Windows.Forms.Label labelHauteurCalcul;
         private bool isOdeur = false;
-        private Double zz = 0.0;
+        private Double hauteurCalcul = 0.0;
         private string dernierLu = "";
 
         private System.ComponentModel.IContainer components = null;
@@ -277,10 +277,10 @@ namespace Dispersion
 
             // The height is kept so the report shows the height used by the last calculation, not
             // whatever the text box holds later.
-            zz = hauteur;
+            hauteurCalcul = hauteur;
 
             string identificateur = "";
-            double[] vv = new double[7];
+            double[] valeurs = new double[7];
             if (dataGridViewCheminees.RowCount <= 1)
             {
                 MessageBox.Show("Il n'y a pas de données pour le calcul");
@@ -307,14 +307,14 @@ namespace Dispersion
                     if (j == 0)
                         identificateur = dataGridViewCheminees.Rows[i].Cells[j].Value.ToString();
                     else
-                        vv[j - 1] = Double.Parse(dataGridViewCheminees.Rows[i].Cells[j].Value.ToString());
+                        valeurs[j - 1] = Double.Parse(dataGridViewCheminees.Rows[i].Cells[j].Value.ToString());
                 }
 
-                // Grid columns 1 to 7 fill vv[0] to vv[6]: rate, height, X, Y, exit speed,
-                // temperature, diameter. The call reorders them as X, Y, exit speed, diameter,
-                // temperature, rate, height. Any change to the column order must be reflected in
-                // these indices.
-                PlumeModel.ajouteCheminee(identificateur, vv[2], vv[3], vv[4], vv[6], vv[5], vv[0], vv[1]);
+                // Grid columns 1 to 7 fill valeurs[0] to valeurs[6]: rate, height, X, Y, exit
+                // speed, temperature, diameter. The call reorders them as X, Y, exit speed,
+                // diameter, temperature, rate, height. Any change to the column order must be
+                // reflected in these indices.
+                PlumeModel.ajouteCheminee(identificateur, valeurs[2], valeurs[3], valeurs[4], valeurs[6], valeurs[5], valeurs[0], valeurs[1]);
             }
             // All stacks must be added and closed off before calculParDirection runs over them.
             PlumeModel.finDesCheminees();
@@ -350,8 +350,8 @@ namespace Dispersion
             }
 
             makeHtml page = new makeHtml(isOdeur);
-            // PlumeModel.pas and zz come from the last successful calculation.
-            page.fillTop(textBoxCompagnie.Text, textBoxPolluant.Text, PlumeModel.pas, zz);
+            // PlumeModel.pas and hauteurCalcul come from the last successful calculation.
+            page.fillTop(textBoxCompagnie.Text, textBoxPolluant.Text, PlumeModel.pas, hauteurCalcul);
 
             //.........Bottom................
             page.fillBottom(PlumeModel.maxResultats.Concentration, PlumeModel.maxResultats.WindSpeed, PlumeModel.maxResultats.Angle, PlumeModel.maxResultats.XPos, PlumeModel.maxResultats.YPos, 0.0);
@@ -359,13 +359,13 @@ namespace Dispersion
             //...........Table.....
             for (int ii = 0; ii < PlumeModel.nbCheminees; ii++)
             {
-                double xx = 0.0;
+                double odeur = 0.0;
                 if (isOdeur)
                 {
                     // For odour, each stack's own value is recomputed from its stored parameters
                     // with the last argument 0. For a pollutant, ConcentrationX from the run is
                     // used instead.
-                    xx = PlumeModel.valOdeur(PlumeModel.cheminees[ii].helper.Debit, PlumeModel.cheminees[ii].helper.Hauteur, PlumeModel.cheminees[ii].helper.Diametre, 
+                    odeur = PlumeModel.valOdeur(PlumeModel.cheminees[ii].helper.Debit, PlumeModel.cheminees[ii].helper.Hauteur, PlumeModel.cheminees[ii].helper.Diametre, 
                         PlumeModel.cheminees[ii].helper.VitesseGaz, PlumeModel.cheminees[ii].helper.Temperature, PlumeModel.cheminees[ii].helper.VitesseU, 
                         PlumeModel.cheminees[ii].helper.DistanceD, 0);
                 }
@@ -374,14 +374,14 @@ namespace Dispersion
                     PlumeModel.cheminees[ii].PosY, PlumeModel.cheminees[ii].helper.VitesseGaz, PlumeModel.cheminees[ii].helper.Temperature,
                     PlumeModel.cheminees[ii].helper.Diametre);
 
-                page.addRes1(PlumeModel.cheminees[ii].identificateur, isOdeur ? xx : PlumeModel.cheminees[ii].helper.ConcentrationX, 
+                page.addRes1(PlumeModel.cheminees[ii].identificateur, isOdeur ? odeur : PlumeModel.cheminees[ii].helper.ConcentrationX, 
                     PlumeModel.cheminees[ii].helper.DistanceD, PlumeModel.cheminees[ii].helper.VitesseU);
             }
 
             // One line per wind direction from the last run, added after the per-stack table.
-            foreach (resultat yy in PlumeModel.lesResultats)
+            foreach (resultat direction in PlumeModel.lesResultats)
             {
-                page.addRes2(yy.Angle, yy.Concentration, yy.XPos, yy.YPos, yy.WindSpeed);
+                page.addRes2(direction.Angle, direction.Concentration, direction.XPos, direction.YPos, direction.WindSpeed);
             }
             page.finishPage();
 
