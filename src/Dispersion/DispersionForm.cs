@@ -165,9 +165,6 @@ Article 3.01 du règlement 90 (2001-2010 CMM)</br> <br> </div><div align=left>
         /// <returns>True if the value is valid.</returns>
         private bool checkTextBox(TextBox tb, string name, out double val)
         {
-            // Required by the out parameter before TryParse overwrites it.
-            val = 0;
-
             // A failed parse leaves the output at zero, so the caller must rely on the return
             // value, never on the value alone.
             if (Double.TryParse(tb.Text, out val)) return true;
