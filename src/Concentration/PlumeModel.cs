@@ -20,13 +20,13 @@ namespace Concentration
 			WindSpeed = 0;
 			Angle = 0;
 		}
-		public resultat(double xx, double yy, double cc, double vv, double aa)
+		public resultat(double x, double y, double concentration, double vitesse, double angle)
 		{
-			XPos = xx;
-			YPos = yy;
-			Concentration = cc;
-			WindSpeed = vv;
-			Angle = aa;
+			XPos = x;
+			YPos = y;
+			Concentration = concentration;
+			WindSpeed = vitesse;
+			Angle = angle;
 		}
 	}
 
