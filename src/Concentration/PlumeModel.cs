@@ -105,8 +105,8 @@ namespace Concentration
 		
 			for (int i = 0; i < cheminee.nbAngles; i++)
 			{
-				double resY = 0;
 				double resX = 0;
+				double resY = 0;
 				double maxConc = -1;
 				double maxVitesse = 0;
 
@@ -119,8 +119,8 @@ namespace Concentration
 					// 0.05.
 					double vitesse = 2;
 					double maxYconc = -1;
-                    double maxYconcX = 0;
                     double maxYconcY = 0;
+                    double maxYconcX = 0;
 					double maxVit = vitesse;
 
 					for (double x = maxX; x >= minX; x -= pas)
